@@ -1,5 +1,6 @@
 #region
 
+using System;
 using System.IO;
 using System.Xml;
 
@@ -21,8 +22,8 @@ namespace SAGE1_SFT_S02XY
 			{
 				XmlDocument xd = new XmlDocument();
 				xd.Load(Path.Combine(sPath, "rtusetup.xml"));	
-				// Any failure (missing file, absent VER attribute, value of 13 characters or
-				// fewer) yields null, so callers must treat null as an unreadable version. Only
+				// Any failure (missing file, absent VER attribute, value of fewer than 13
+				// characters) yields null, so callers must treat null as an unreadable version. Only
 				// the text after the first 13 characters is returned.
 				return xd.SelectSingleNode("/RTU_SETUP/@VER").Value.Substring(13);
 			}
@@ -57,6 +58,7 @@ namespace SAGE1_SFT_S02XY
 
 		public void printErrorMsg(string msg, int type)
 		{
+			Console.Error.WriteLine(msg);
 		}
 	}
 }
