@@ -1,10 +1,6 @@
-#region
-
 using System;
 using System.IO;
 using System.Xml;
-
-#endregion
 
 namespace SAGE1_SFT_S02XY
 {
